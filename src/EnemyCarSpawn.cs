@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class EnemyCarSpawn : MonoBehaviour
+{
+    public GameObject enemy;
+
+    public Transform spawnPosition;
+
+    public float spawnRate = 2f;
+    private float randX;
+    private Vector2 whereToSpawn;
+    private float nextSpawn;
+
+    private void Start()
+    {
+
+    }
+
+    private void Update()
+    {
+        // nextSpawn starts at 0, so the first enemy appears on the first frame.
+        if (Time.time > nextSpawn)
+        {
+            nextSpawn = Time.time + spawnRate;
+            randX = Random.Range(-0.805f, 0.605f);
+            whereToSpawn = new Vector2(randX, transform.position.y);
+            // Spawns at spawnPosition regardless of the random offset computed above.
+            Instantiate(enemy, spawnPosition.position, Quaternion.identity);
+        }
+    }
+}
