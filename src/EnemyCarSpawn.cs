@@ -24,8 +24,7 @@ public class EnemyCarSpawn : MonoBehaviour
             nextSpawn = Time.time + spawnRate;
             randX = Random.Range(-0.805f, 0.605f);
             whereToSpawn = new Vector2(randX, transform.position.y);
-            // Spawns at spawnPosition regardless of the random offset computed above.
-            Instantiate(enemy, spawnPosition.position, Quaternion.identity);
+            Instantiate(enemy, whereToSpawn, Quaternion.identity);
         }
     }
 }
