@@ -45,7 +45,7 @@ public class CarMovement : MonoBehaviour
 
     private void OnTriggerEnter2D(Collider2D coll)
     {
-        GameObject other = (coll.gameObject);
+        GameObject other = coll.gameObject;
         if(other.name == "Dirt")
         {
             slowDown = 0.6f;
@@ -59,10 +59,8 @@ public class CarMovement : MonoBehaviour
 
     private void OnTriggerExit2D(Collider2D coll)
     {
-        GameObject other = (coll.gameObject);
-
         // Exiting any Dirt resets slowDown to zero, even if another Dirt patch still overlaps.
-        if (other.name == "Dirt")
+        if (coll.gameObject.name == "Dirt")
         {
             slowDown = 0f;
         }
